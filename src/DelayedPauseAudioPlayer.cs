@@ -11,12 +11,6 @@ public class DelayedPauseAudioPlayer : MonoBehaviour
 	public float time;
 	 
 	// Use this for initialization
-	 
-
-	public DelayedPauseAudioPlayer() {
-	
-	}
-	 
 	void Start()
 	{
 		audioSource = gameObject.GetComponent<AudioSource>();

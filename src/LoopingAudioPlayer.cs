@@ -14,11 +14,6 @@ public class LoopingAudioPlayer : MonoBehaviour
 	
 	
 	// Use this for initialization
-
-	public LoopingAudioPlayer() {
-	
-	}
-	 
 	void Start()
 	{
 		// The first play comes after one full interval, not at once.
