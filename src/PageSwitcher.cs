@@ -91,11 +91,11 @@ public class PageSwitcher : MonoBehaviour
 					startPos = t.position;
 					break;
 				case TouchPhase.Ended:
-					endPos  = new Vector2 (t.position.x, t.position.y);
+					endPos = t.position;
 					// Only horizontal travel counts; vertical movement of the finger is ignored.
 					swipDistX = (new Vector3(endPos. x , 0 ,0) - new Vector3(startPos. x , 0 ,0)).magnitude;  
 					// A swipe that is exactly the minimum distance or shorter changes nothing.
-					if (swipDistX > (minSwipDistX)) {  
+					if (swipDistX > minSwipDistX) {  
 						// Mathf.Sign returns 1 for zero, but a zero difference cannot pass the
 						// distance check above.
 						SignValueX = Mathf.Sign(endPos.x - startPos.x);  

@@ -39,7 +39,7 @@ public class TiltMover : MonoBehaviour
 
 		ax = ax / 25f;
 		
-		float d = ax * (float)depth * Sensitivity+ startX; 
+		float d = ax * depth * Sensitivity+ startX; 
 		
 		transform.Translate (d, startY, 0);
 	}
