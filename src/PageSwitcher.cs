@@ -56,19 +56,19 @@ public class PageSwitcher : MonoBehaviour
 
 
 
-		c01.gameObject.SetActive(false);
-		c02.gameObject.SetActive(false);
-		c03.gameObject.SetActive(false);
-		c04.gameObject.SetActive(false);
-		c05.gameObject.SetActive(false);
-		c06.gameObject.SetActive(false);
-		c07.gameObject.SetActive(false);
-		c08.gameObject.SetActive(false);
-		c09.gameObject.SetActive(false);
-		c10.gameObject.SetActive(false);
-		c11.gameObject.SetActive(false);
-		c12.gameObject.SetActive(false);
-		c13.gameObject.SetActive(false);
+		c01.SetActive(false);
+		c02.SetActive(false);
+		c03.SetActive(false);
+		c04.SetActive(false);
+		c05.SetActive(false);
+		c06.SetActive(false);
+		c07.SetActive(false);
+		c08.SetActive(false);
+		c09.SetActive(false);
+		c10.SetActive(false);
+		c11.SetActive(false);
+		c12.SetActive(false);
+		c13.SetActive(false);
 
 		// A zero left in the inspector means unset; 50 pixels is used instead.
 		if (minSwipDistX == 0f) {

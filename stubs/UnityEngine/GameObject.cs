@@ -10,7 +10,6 @@ namespace UnityEngine
 
 		public string name;
 		public bool activeSelf { get; private set; } = true;
-		public GameObject gameObject => this;
 		public Transform transform { get; } = new Transform();
 
 		public GameObject(string name)
