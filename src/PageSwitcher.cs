@@ -292,7 +292,7 @@ public class PageSwitcher : MonoBehaviour
 			   c12.SetActive (false);
 			   c13.SetActive (false);
 			   
-			} else if (pageNo == 11) {
+			} else if (pageNo == lastPageNo) {
 			   c01.SetActive (false);
 			   c02.SetActive (false);
 			   c03.SetActive (false);
